@@ -1,0 +1,18 @@
+[System.Serializable]
+public class CamaraMenu : UnityEngine.MonoBehaviour {
+    public UnityEngine.GameObject CamaraJugador;
+    public UnityEngine.GameObject ab;
+    public virtual void Start() {
+    }
+    public virtual void Update() {
+    }
+    /// <summary>
+    /// This mirrors CamaraJugador, and both references must be assigned in the inspector.
+    /// </summary>
+    public virtual void OnMouseDown() {
+        CamaraJugador.SetActive(false);
+        ab.SetActive(true);
+    }
+    public virtual void Main() {
+    }
+}

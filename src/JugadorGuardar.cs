@@ -1,0 +1,89 @@
+using System;
+using UnityEngine;
+
+
+[Serializable] public class JugadorGuardar : MonoBehaviour{
+	public GameObject ObjetoClonar;
+	[NonSerialized] public static int PosX;
+	[NonSerialized] public static int PosY;
+	[NonSerialized] public static int PosZ;
+	[NonSerialized] public static GameObject TextoGuardar;
+	[NonSerialized] public static GameObject TextoCargar;
+	[NonSerialized] public static int CubosClonados;
+	[NonSerialized] public static bool DestruyoCubos;
+
+	public virtual void Start(){
+		;
+	}
+
+	public virtual void Update(){
+		// Pressing B wipes every PlayerPrefs key, including the saved count and all positions.
+		if(Input.GetKeyDown(KeyCode.B))
+			PlayerPrefs.DeleteAll();
+	}
+
+	public virtual void OnGUI(){
+		if(GUI.Button(
+			   new Rect(Screen.width - 110, 10, 100, 50),
+			   "Guardar")
+		)
+			Guardar();
+		
+		if(GUI.Button(
+			   new Rect(Screen.width - 110, 70, 100, 50),
+			   "Cargar")
+		)
+			Cargar();
+	}
+
+	/// <summary>
+	/// Only the count is written here; each cube stored its own position when it started.
+	/// </summary>
+	public virtual void Guardar(){
+		PlayerPrefs.SetInt("CubosClonados", CubosClonados);
+		print("Guarde");
+	}
+
+	public virtual void Cargar(){
+		print("Cargue");
+		
+		// The loop reads the keys from 1 up to the saved count, because the counters are raised
+		// before each lookup. A key missing on any axis skips that cube.
+		for(var i = 0; i < PlayerPrefs.GetInt("CubosClonados"); ++i){
+			++PosX;
+			++PosY;
+			++PosZ;
+			if(
+				PlayerPrefs.HasKey("PosicionX" + PosX) &&
+				PlayerPrefs.HasKey("PosicionY" + PosY) &&
+				PlayerPrefs.HasKey("PosicionZ" + PosZ)
+			){
+				// The clone is placed at this object's position, then each axis is replaced with
+				// the stored value in turn.
+				GameObject G = (GameObject)(UnityEngine.Object.Instantiate(ObjetoClonar, this.transform.position, ObjetoClonar.transform.rotation));
+				int x = PlayerPrefs.GetInt("PosicionX" + PosX);
+				G.transform.position = new Vector3(x,
+					G.transform.position.y,
+					G.transform.position.z
+				);
+				int y = PlayerPrefs.GetInt("PosicionY" + PosY);
+				G.transform.position = new Vector3(G.transform.position.x,
+					y,
+					G.transform.position.z
+				);
+				int z = PlayerPrefs.GetInt("PosicionZ" + PosZ);
+				G.transform.position = new Vector3(G.transform.position.x,
+					G.transform.position.y,
+					z
+				);
+			}
+		}
+		
+		// The counters are reset after loading so that the next saves start numbering from 1
+		// again.
+		PosX = 0;
+		PosY = 0;
+		PosZ = 0;
+		CubosClonados = PlayerPrefs.GetInt("CubosClonados");
+	}
+}
