@@ -1,0 +1,4 @@
+/// <summary>
+/// The direction of splashscreen.FadeGUITexture.
+/// </summary>
+public enum Fade { In, Out }
