@@ -32,7 +32,8 @@ for (string linea; (linea = Console.ReadLine()?.Trim()) != null && linea != "qui
 		case "button":
 			Console.WriteLine($"No button '{argumento}' is drawn; drawn: {string.Join(", ", Motor.Etiquetas)}");
 			break;
-		case "frames" when int.TryParse(argumento, out cuadros):
+		case "frames" when int.TryParse(argumento, out var numero):
+			cuadros = numero;
 			break;
 		case "show":
 			Mostrar();
