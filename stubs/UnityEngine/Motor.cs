@@ -46,10 +46,9 @@ namespace UnityEngine {
 		public static bool Clic(GameObject objeto) {
 			if (!objeto.activeInHierarchy)
 				return false;
-			foreach (var script in objeto.componentes.OfType<MonoBehaviour>().ToArray())
-				Enviar(script, "OnMouseDown");
-			foreach (var script in objeto.componentes.OfType<MonoBehaviour>().ToArray())
-				Enviar(script, "OnMouseUp");
+			foreach (var mensaje in new[] { "OnMouseDown", "OnMouseUp" })
+				foreach (var script in objeto.componentes.OfType<MonoBehaviour>().ToArray())
+					Enviar(script, mensaje);
 			return true;
 		}
 
