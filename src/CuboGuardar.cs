@@ -24,21 +24,30 @@ using UnityEngine;
 	}
 
 	/// <summary>
-	/// Build clicks move the shared counters up and Destroy clicks move them down, so later cubes
-	/// write their keys under the new numbers.
+	/// A Build click raises the count and the new cube writes its keys under it. A Destroy click
+	/// drops the keys that hold this cube's position, so that Cargar skips it; the count stays, so
+	/// that no later cube takes a key in use.
 	/// </summary>
 	public virtual void OnMouseDown(){
 		if(ModoConstruccion.ValorModo == 1){
 			++JugadorGuardar.CubosClonados;
-			++JugadorGuardar.PosX;
-			++JugadorGuardar.PosY;
-			++JugadorGuardar.PosZ;
+			JugadorGuardar.PosX = JugadorGuardar.CubosClonados;
+			JugadorGuardar.PosY = JugadorGuardar.CubosClonados;
+			JugadorGuardar.PosZ = JugadorGuardar.CubosClonados;
 		}
 		if(ModoConstruccion.ValorModo == 2){
-			--JugadorGuardar.CubosClonados;
-			--JugadorGuardar.PosX;
-			--JugadorGuardar.PosY;
-			--JugadorGuardar.PosZ;
+			for(var i = 1; i <= JugadorGuardar.CubosClonados; ++i)
+				if(
+					PlayerPrefs.HasKey("PosicionX" + i) &&
+					PlayerPrefs.GetInt("PosicionX" + i) == (int)EsteObjeto.transform.position.x &&
+					PlayerPrefs.GetInt("PosicionY" + i) == (int)EsteObjeto.transform.position.y &&
+					PlayerPrefs.GetInt("PosicionZ" + i) == (int)EsteObjeto.transform.position.z
+				){
+					PlayerPrefs.DeleteKey("PosicionX" + i);
+					PlayerPrefs.DeleteKey("PosicionY" + i);
+					PlayerPrefs.DeleteKey("PosicionZ" + i);
+					break;
+				}
 		}
 	}
 }

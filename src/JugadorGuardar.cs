@@ -47,8 +47,11 @@ using UnityEngine;
 	public virtual void Cargar(){
 		print("Cargue");
 		
-		// The loop reads the keys from 1 up to the saved count, because the counters are raised
-		// before each lookup. A key missing on any axis skips that cube.
+		// The loop reads the keys from 1 up to the saved count, because the counters start from 0
+		// and are raised before each lookup. A key missing on any axis skips that cube.
+		PosX = 0;
+		PosY = 0;
+		PosZ = 0;
 		for(var i = 0; i < PlayerPrefs.GetInt("CubosClonados"); ++i){
 			++PosX;
 			++PosY;
@@ -79,11 +82,12 @@ using UnityEngine;
 			}
 		}
 		
-		// The counters are reset after loading so that the next saves start numbering from 1
-		// again.
+		// The counters go back to 0 after loading, so that the loaded cubes write their starting keys
+		// under 0, which is never read. The count keeps the cubes built in this session, and the next
+		// cube takes the key after it.
 		PosX = 0;
 		PosY = 0;
 		PosZ = 0;
-		CubosClonados = PlayerPrefs.GetInt("CubosClonados");
+		CubosClonados = Math.Max(CubosClonados, PlayerPrefs.GetInt("CubosClonados"));
 	}
 }

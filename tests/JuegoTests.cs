@@ -161,6 +161,44 @@ public class JuegoTests {
 	}
 
 	[Fact]
+	public void SavingAfterDestroyingAnOlderCubeOrAfterCargarKeepsTheLiveCubesOnly() {
+		Empezar(2);
+		Clic("BotonDer", "Arriba", "Derecha", "Adelante", "BotonDer");
+		Clic(Todos("Abajo")[1]);
+		Clic("BotonIzq", "Izquierda");
+		Boton("Guardar");
+		ReiniciarEstaticos();
+		Empezar(2);
+		Boton("Cargar");
+		Assert.Equal(new[] { new Vector3(), Vector3.right, Vector3.forward, Vector3.left }, Posiciones());
+		Clic("BotonDer", "Abajo");
+		Boton("Guardar");
+		ReiniciarEstaticos();
+		Empezar(2);
+		Boton("Cargar");
+		Assert.Equal(new[] { new Vector3(), Vector3.right, Vector3.forward, Vector3.left, Vector3.down }, Posiciones());
+	}
+
+	[Fact]
+	public void CargarAfterBuildingReadsOnlyTheSavedKeysAndTheNextSaveKeepsTheNewCubes() {
+		Empezar(2);
+		Clic("BotonDer", "Arriba");
+		Boton("Guardar");
+		Clic("Derecha", "Adelante");
+		ReiniciarEstaticos();
+		Empezar(2);
+		Clic("BotonDer", "Izquierda", "Atras");
+		Boton("Cargar");
+		Assert.DoesNotContain(Vector3.forward, Posiciones());
+		Clic("Abajo");
+		Boton("Guardar");
+		ReiniciarEstaticos();
+		Empezar(2);
+		Boton("Cargar");
+		Assert.Equal(new[] { new Vector3(), Vector3.left, Vector3.back, Vector3.down }, Posiciones());
+	}
+
+	[Fact]
 	public void PlayerAndMenuCameraSwitchBothWays() {
 		Empezar(2);
 		GameObject jugador = Objeto("Jugador"), camara = Objeto("CamaraMenu");

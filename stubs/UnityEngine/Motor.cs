@@ -142,10 +142,18 @@ namespace UnityEngine {
 			? File.ReadLines(Archivo).Select(linea => linea.Split('=')).ToDictionary(par => par[0], par => int.Parse(par[1]))
 			: new Dictionary<string, int>();
 
+		static void Escribir(Dictionary<string, int> valores) => File.WriteAllLines(Archivo, valores.Select(par => par.Key + "=" + par.Value));
+
 		public static void SetInt(string key, int value) {
 			var valores = Leer();
 			valores[key] = value;
-			File.WriteAllLines(Archivo, valores.Select(par => par.Key + "=" + par.Value));
+			Escribir(valores);
+		}
+
+		public static void DeleteKey(string key) {
+			var valores = Leer();
+			valores.Remove(key);
+			Escribir(valores);
 		}
 
 		public static int GetInt(string key) => Leer().GetValueOrDefault(key);
