@@ -12,7 +12,6 @@ using UnityEngine;
 	[NonSerialized] public static int ColoresCubo;
 
 	public virtual void Start(){
-		;
 	}
 
 	public virtual void Update(){
@@ -24,7 +23,6 @@ using UnityEngine;
 		// names Build and Paint; clicking the button does nothing.
 		if(ModoConstruccion.ValorModo == 1 || ModoConstruccion.ValorModo == 3){
 			if(GUI.Button(new Rect(Screen.width / 2 - 50, Screen.height - 70, 100, 50), ColorModo)){
-				;
 			}
 		}
 	}

@@ -16,10 +16,8 @@ using UnityEngine;
 	}
 
 	public virtual void Update(){
-		bool cond1 = true;
-
 		// Once DestruyoCubos is set, every cube with this script removes itself on its next frame.
-		if(JugadorGuardar.DestruyoCubos == cond1)
+		if(JugadorGuardar.DestruyoCubos)
 			UnityEngine.Object.Destroy(EsteObjeto.gameObject);
 	}
 

@@ -9,11 +9,9 @@ using UnityEngine;
 	public int Lado;
 
 	public virtual void Start(){
-		;
 	}
 
 	public virtual void Update(){
-		;
 	}
 
 	public virtual void OnMouseDown(){

@@ -13,7 +13,6 @@ using UnityEngine;
 	[NonSerialized] public static bool DestruyoCubos;
 
 	public virtual void Start(){
-		;
 	}
 
 	public virtual void Update(){
@@ -63,7 +62,7 @@ using UnityEngine;
 			){
 				// The clone is placed at this object's position, then each axis is replaced with
 				// the stored value in turn.
-				GameObject G = (GameObject)(UnityEngine.Object.Instantiate(ObjetoClonar, this.transform.position, ObjetoClonar.transform.rotation));
+				GameObject G = (GameObject)UnityEngine.Object.Instantiate(ObjetoClonar, this.transform.position, ObjetoClonar.transform.rotation);
 				int x = PlayerPrefs.GetInt("PosicionX" + PosX);
 				G.transform.position = new Vector3(x,
 					G.transform.position.y,

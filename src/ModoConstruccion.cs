@@ -9,7 +9,6 @@ using UnityEngine;
 	public GameObject BotonDer;
 
 	public virtual void Start(){
-		;
 	}
 
 	/// <summary>
@@ -18,7 +17,7 @@ using UnityEngine;
 	/// </summary>
 	public virtual void Update(){
 		ActualizarModo();
-		Texto3D.text = TextoModo.ToString();
+		Texto3D.text = TextoModo;
 		if(ValorModo >= 1)
 			BotonIzq.SetActive(true);
 		else
