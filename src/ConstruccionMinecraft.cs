@@ -87,9 +87,8 @@ public class ConstruccionMinecraft : MonoBehaviour
       this.Lado4();
     if (this.Lado == 5)
       this.Lado5();
-    if (this.Lado != 6)
-      return;
-    this.Lado6();
+    if (this.Lado == 6)
+      this.Lado6();
   }
 
   public void Lado1() => this.Colocar(Vector3.up);

@@ -23,10 +23,9 @@ public class splashscreen : UnityEngine.MonoBehaviour {
     public virtual System.Collections.IEnumerator FadeGUITexture(UnityEngine.GUITexture guiObject, float timer, Fade fadeType) {
         float start = fadeType == Fade.In ? 0 : 1f, end = fadeType == Fade.In ? 1f : 0;
         // step is 1/timer, so fadeTime 1 takes about one second, or 60 frames at 60 fps.
-        for (float i = 0, step = 1f / timer;;) {
-            // The check runs before the increment, so the last frame overshoots to 1 or more and
-            // Lerp clamps it to end.
-            if (i >= 1f) yield break;
+        // The check runs before the increment, so the last frame overshoots to 1 or more and Lerp
+        // clamps it to end.
+        for (float i = 0, step = 1f / timer; i < 1f;) {
             i += step * UnityEngine.Time.deltaTime;
             UnityEngine.Color color = guiObject.color;
             // Peak alpha is 0.5, not 1, so fully faded in means alpha 0.5.
