@@ -39,7 +39,7 @@ public static class Escenas {
 			construccion.EsteObjeto = cubo;
 			construccion.Lado = lado;
 			for (int i = 0; i < materiales.Length; i++)
-				typeof(ConstruccionMinecraft).GetField(i == 32 ? "Colour32" : "Color" + i).SetValue(construccion, materiales[i]);
+				typeof(ConstruccionMinecraft).GetField("Color" + i).SetValue(construccion, materiales[i]);
 			var destruir = cara.AddComponent<DestruirCubos>();
 			destruir.Objeto = cubo;
 			destruir.Lado = lado;

@@ -1,6 +1,6 @@
 [System.Serializable]
 public class CamaraJugador : UnityEngine.MonoBehaviour {
-    public UnityEngine.GameObject aa;
+    public UnityEngine.GameObject Jugador;
     public UnityEngine.GameObject CamaraMenu;
     public virtual void Start() {
     }
@@ -10,7 +10,7 @@ public class CamaraJugador : UnityEngine.MonoBehaviour {
     /// Only these two objects toggle, and both must be assigned in the inspector.
     /// </summary>
     public virtual void OnMouseDown() {
-        aa.SetActive(true);
+        Jugador.SetActive(true);
         CamaraMenu.SetActive(false);
     }
     public virtual void Main() {

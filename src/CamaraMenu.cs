@@ -1,7 +1,7 @@
 [System.Serializable]
 public class CamaraMenu : UnityEngine.MonoBehaviour {
     public UnityEngine.GameObject CamaraJugador;
-    public UnityEngine.GameObject ab;
+    public UnityEngine.GameObject Menu;
     public virtual void Start() {
     }
     public virtual void Update() {
@@ -11,7 +11,7 @@ public class CamaraMenu : UnityEngine.MonoBehaviour {
     /// </summary>
     public virtual void OnMouseDown() {
         CamaraJugador.SetActive(false);
-        ab.SetActive(true);
+        Menu.SetActive(true);
     }
     public virtual void Main() {
     }

@@ -36,7 +36,7 @@ public class ConstruccionMinecraft : MonoBehaviour
   public Material Color29;
   public Material Color30;
   public Material Color31;
-  public Material Colour32;
+  public Material Color32;
   public Material Color33;
   public Material Color34;
   public Material Color35;
@@ -115,24 +115,23 @@ public class ConstruccionMinecraft : MonoBehaviour
       this.Color15, this.Color16, this.Color17, this.Color18, this.Color19,
       this.Color20, this.Color21, this.Color22, this.Color23, this.Color24,
       this.Color25, this.Color26, this.Color27, this.Color28, this.Color29,
-      this.Color30, this.Color31, this.Colour32, this.Color33, this.Color34,
+      this.Color30, this.Color31, this.Color32, this.Color33, this.Color34,
       this.Color35, this.Color36, this.Color37, this.Color38, this.Color39,
       this.Color40, this.Color41, this.Color42, this.Color43, this.Color44,
       this.Color45, this.Color46, this.Color47, this.Color48, this.Color49,
       this.Color50
     };
     int indice = ConstruirPintar.ColoresCubo;
-    // An index outside 0..50 places nothing rather than throwing; Colour32 sits at index 32
-    // despite its spelling.
+    // An index outside 0..50 places nothing rather than throwing.
     if (indice < 0 || indice >= colores.Length)
       return;
     // The copy starts at this object's exact position and rotation, then is shifted by one unit,
     // so cubes are assumed to be one unit wide.
-    GameObject gameObject = (GameObject) Object.Instantiate(this.EsteObjeto, this.EsteObjeto.transform.position, this.EsteObjeto.transform.rotation);
-    gameObject.transform.position = gameObject.transform.position + desplazamiento;
+    GameObject copia = (GameObject) Object.Instantiate(this.EsteObjeto, this.EsteObjeto.transform.position, this.EsteObjeto.transform.rotation);
+    copia.transform.position = copia.transform.position + desplazamiento;
     // Assigning .material gives the copy its own material instance; the copy needs a Renderer or
     // this throws.
-    gameObject.GetComponent<Renderer>().material = colores[indice];
+    copia.GetComponent<Renderer>().material = colores[indice];
   }
 
   public void Main()

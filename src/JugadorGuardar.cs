@@ -62,20 +62,20 @@ using UnityEngine;
 			){
 				// The clone is placed at this object's position, then each axis is replaced with
 				// the stored value in turn.
-				GameObject G = (GameObject)UnityEngine.Object.Instantiate(ObjetoClonar, this.transform.position, ObjetoClonar.transform.rotation);
+				GameObject clon = (GameObject)UnityEngine.Object.Instantiate(ObjetoClonar, this.transform.position, ObjetoClonar.transform.rotation);
 				int x = PlayerPrefs.GetInt("PosicionX" + PosX);
-				G.transform.position = new Vector3(x,
-					G.transform.position.y,
-					G.transform.position.z
+				clon.transform.position = new Vector3(x,
+					clon.transform.position.y,
+					clon.transform.position.z
 				);
 				int y = PlayerPrefs.GetInt("PosicionY" + PosY);
-				G.transform.position = new Vector3(G.transform.position.x,
+				clon.transform.position = new Vector3(clon.transform.position.x,
 					y,
-					G.transform.position.z
+					clon.transform.position.z
 				);
 				int z = PlayerPrefs.GetInt("PosicionZ" + PosZ);
-				G.transform.position = new Vector3(G.transform.position.x,
-					G.transform.position.y,
+				clon.transform.position = new Vector3(clon.transform.position.x,
+					clon.transform.position.y,
 					z
 				);
 			}
