@@ -54,7 +54,7 @@ public static class Escenas {
 		modo.BotonDer.AddComponent<CambiarModoClick>().Lado = 2;
 
 		var pads = new GameObject("Pads");
-		new GameObject("ControlPads").AddComponent<f>().Pads = pads;
+		new GameObject("ControlPads").AddComponent<ControlPads>().Pads = pads;
 		new GameObject("ConstruirPintar").AddComponent<ConstruirPintar>();
 
 		// The close button comes first, so that its Start runs before the open button hides it.

@@ -1,5 +1,5 @@
 [System.Serializable]
-public class f : UnityEngine.MonoBehaviour {
+public class ControlPads : UnityEngine.MonoBehaviour {
     public UnityEngine.GameObject Pads;
     public virtual void Start() {
     }
